@@ -18,9 +18,10 @@ namespace podii
             Console.SetOut(output);
             Console.SetIn(new StringReader(""));
             typeof(Program).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+            string text = output.ToString();
             // Abort may cut the last tick's line short, so that line runs into the last line.
-            Assert.EndsWith(Line + "Program. Иван закончил работу" + Environment.NewLine, output.ToString());
-            string[] lines = output.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.EndsWith(Line + "Program. Иван закончил работу" + Environment.NewLine, text);
+            string[] lines = text.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
             Assert.Equal(Line + "Program. ticks=1", lines[0]);
             int five = Array.IndexOf(lines, Line + "Program. ticks=5");
             Assert.Equal(Line + "TickerFilter. ticks=5", lines[five - 1]);
